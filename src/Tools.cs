@@ -1,4 +1,5 @@
 using System;
+using System.Net.NetworkInformation;
 
 namespace DockingWeb
 {
@@ -6,6 +7,13 @@ namespace DockingWeb
     {
         public static string GetMacAddress()
         {
+            foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (adapter.OperationalStatus == OperationalStatus.Up && adapter.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                {
+                    return adapter.GetPhysicalAddress().ToString();
+                }
+            }
             return "";
         }
         /// <summary>
