@@ -30,14 +30,12 @@ namespace DockingWeb
             HttpWebRequest httpWebRequest = null;
             // szInfo is not used to build the address; it is only passed back unchanged to
             // CallBack.
-            string Url= UrlDefine.GetUrl(reqID, "", szInfo2);
-            Console.WriteLine("url = {0}", Url);
-            httpWebRequest = WebRequest.Create(Url) as HttpWebRequest;
-            httpWebRequest.Method = "GET";
-            // Only the fetch and read are guarded; an exception from building the address escapes
-            // on the worker thread.
             try
             {
+                string Url= UrlDefine.GetUrl(reqID, "", szInfo2);
+                Console.WriteLine("url = {0}", Url);
+                httpWebRequest = WebRequest.Create(Url) as HttpWebRequest;
+                httpWebRequest.Method = "GET";
                 GetResponseString(httpWebRequest.GetResponse() as HttpWebResponse, szInfo, reqID);
             }
             catch

@@ -47,13 +47,19 @@ namespace DockingWeb.Tests
         }
 
         [Fact]
-        public void RequestReportsTheFixedReplyWhenNothingListens()
+        public void RequestReportsTheFixedReplyWhenTheFetchFails()
         {
             UrlDefine.BaseUrl = FreeLoopbackUrl();
             Send(9, "news", "page=2");
             Assert.Equal("{'code':404,'msg':'网络不通','data':1}", szGotData);
             Assert.Equal(9, nGotReqID);
             Assert.Equal("news", szGotInfo);
+
+            // A malformed address (no scheme) also reaches CallBack.
+            UrlDefine.BaseUrl = "127.0.0.1:8080/";
+            Send(10, "ping", "");
+            Assert.Equal("{'code':404,'msg':'网络不通','data':1}", szGotData);
+            Assert.Equal(10, nGotReqID);
         }
     }
 }
