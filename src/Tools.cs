@@ -23,15 +23,13 @@ namespace DockingWeb
         public static string GetOsName()
         {
             OperatingSystem os = System.Environment.OSVersion;
-            // The platform enum is passed as its integer value, so 1 means the Win32Windows family
-            // and 2 means Win32NT.
-            return GetOsNameByVersion((int)os.Platform, os.Version.Major, os.Version.Minor);
+            return GetOsNameByVersion(os.Platform, os.Version.Major, os.Version.Minor);
         }
-        private static string GetOsNameByVersion(int platformID, int major, int minor)
+        private static string GetOsNameByVersion(PlatformID platformID, int major, int minor)
         {
-            // Only the 95/98/Me family reports platform 1 with major version 4; any other minor
+            // Only the 95/98/Me family reports Win32Windows with major version 4; any other minor
             // there gets the unknown label.
-            if (platformID == 1 && major == 4)
+            if (platformID == PlatformID.Win32Windows && major == 4)
             {
                 switch (minor)
                 {
@@ -41,7 +39,7 @@ namespace DockingWeb
                     default: return "Windows unknow";
                 }
             }
-            else if (platformID == 2)
+            else if (platformID == PlatformID.Win32NT)
             {
                 if (major == 3 && minor == 0) return "WindowsNT3.5";
                 else if (major == 4 && minor == 0) return "WindowsNT4.0";

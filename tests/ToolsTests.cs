@@ -18,17 +18,17 @@ namespace DockingWeb.Tests
         public void GetOsNameByVersionFollowsTheVersionRule()
         {
             MethodInfo method = typeof(Tools).GetMethod("GetOsNameByVersion", BindingFlags.NonPublic | BindingFlags.Static);
-            Func<int, int, int, object> name = delegate(int platformID, int major, int minor)
+            Func<PlatformID, int, int, object> name = delegate(PlatformID platformID, int major, int minor)
             {
                 return method.Invoke(null, new object[] { platformID, major, minor });
             };
-            Assert.Equal("Windows98", name(1, 4, 10));
-            Assert.Equal("Windows unknow", name(1, 4, 50));
-            Assert.Equal("WindowsXp", name(2, 5, 1));
-            Assert.Equal("Windows7", name(2, 6, 1));
-            Assert.Equal("Windows unknow", name(2, 6, 3));
-            Assert.Equal("Windows10", name(2, 10, 0));
-            Assert.Equal("Windows unknow", name(4, 10, 0));
+            Assert.Equal("Windows98", name(PlatformID.Win32Windows, 4, 10));
+            Assert.Equal("Windows unknow", name(PlatformID.Win32Windows, 4, 50));
+            Assert.Equal("WindowsXp", name(PlatformID.Win32NT, 5, 1));
+            Assert.Equal("Windows7", name(PlatformID.Win32NT, 6, 1));
+            Assert.Equal("Windows unknow", name(PlatformID.Win32NT, 6, 3));
+            Assert.Equal("Windows10", name(PlatformID.Win32NT, 10, 0));
+            Assert.Equal("Windows unknow", name(PlatformID.Unix, 10, 0));
         }
 
         [Fact]
